@@ -293,8 +293,8 @@ namespace Baccarat_Prediction_Assistant
                 return "莊";
             }
 
-            double evPlayer = playerPoints / (playerPoints + bankerPoints) * 3000 - bankerPoints / (playerPoints + bankerPoints) * 3000;
-            double evBanker = bankerPoints / (playerPoints + bankerPoints) * 3000 - playerPoints / (playerPoints + bankerPoints) * 3000;
+            double evPlayer = (double)playerPoints / (playerPoints + bankerPoints) * 3000 - (double)bankerPoints / (playerPoints + bankerPoints) * 3000;
+            double evBanker = (double)bankerPoints / (playerPoints + bankerPoints) * 3000 - (double)playerPoints / (playerPoints + bankerPoints) * 3000;
             double diff = evPlayer - evBanker;
 
             return (diff < 0.1) ? "莊" : "閒";
@@ -458,6 +458,7 @@ namespace Baccarat_Prediction_Assistant
         private void restart_button_Click(object sender, EventArgs e)
         {
             this.player_textBox.Clear();
+            this.banker_textBox.Clear();
             this.result_textBox.Clear();
             this.screenshot_pictureBox.Image = null;
 

@@ -1,0 +1,6 @@
+namespace baccarat_computer.Forms
+{
+    public class ScreenCaptureB : ScreenCaptureA
+    {
+    }
+}
