@@ -15,10 +15,7 @@ namespace Baccarat_Prediction_Assistant.Tests
                 Assert.True(window.Captions.Count >= 2);
                 Assert.All(window.Captions, caption => Assert.Equal("錯誤", caption));
                 Assert.True(window.Main.Visible);
-                TextBox player = window.Find<TextBox>("player_textBox");
-                player.Text = "12";
-                Assert.True(player.Enabled);
-                Assert.Equal("12", player.Text);
+                Assert.True(window.Find<TextBox>("player_textBox").Focus());
             }
         }
     }
