@@ -414,6 +414,7 @@ namespace Baccarat_Prediction_Assistant
                 this.screenCaptureA = new ScreenCaptureA();
                 this.screenCaptureA.CaptureScreen();
                 Bitmap screenshot = this.screenCaptureA.capture;
+                this.screenshot_pictureBox.Image?.Dispose();
                 this.screenshot_pictureBox.Image = screenshot;
             }
             else if (this.roomType_comboBox.SelectedIndex == 1)
@@ -421,6 +422,7 @@ namespace Baccarat_Prediction_Assistant
                 this.screenCaptureB = new ScreenCaptureB();
                 this.screenCaptureB.CaptureScreen();
                 Bitmap screenshot = this.screenCaptureB.capture;
+                this.screenshot_pictureBox.Image?.Dispose();
                 this.screenshot_pictureBox.Image = screenshot;
             }
         }
@@ -513,12 +515,14 @@ namespace Baccarat_Prediction_Assistant
 
                     using (SolidBrush textBrush = new SolidBrush(Color.White))
                     {
-                        StringFormat stringFormat = new StringFormat
+                        using (StringFormat stringFormat = new StringFormat
                         {
                             Alignment = StringAlignment.Center,
                             LineAlignment = StringAlignment.Center
-                        };
-                        graphics.DrawString(this.result, this.Font, textBrush, new RectangleF(x, y, size, size), stringFormat);
+                        })
+                        {
+                            graphics.DrawString(this.result, this.Font, textBrush, new RectangleF(x, y, size, size), stringFormat);
+                        }
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -7,7 +8,7 @@ namespace Baccarat_Prediction_Assistant.Tests
     public class ScreenshotTests
     {
         [Fact]
-        public void ScreenshotShowsTheScreenForEitherRoomAndNothingWithoutOne()
+        public void ScreenshotShowsTheScreenForEitherRoomReleasesTheOneBeforeAndNothingWithoutOne()
         {
             using (RunningWindow window = new RunningWindow())
             {
@@ -24,6 +25,10 @@ namespace Baccarat_Prediction_Assistant.Tests
                     screenshot.PerformClick();
                     Bitmap shown = Assert.IsType<Bitmap>(picture.Image);
                     Assert.Equal(Screen.PrimaryScreen.Bounds.Size, shown.Size);
+
+                    // a new screenshot releases the one it replaces
+                    screenshot.PerformClick();
+                    Assert.Throws<ArgumentException>(() => shown.Width);
                 }
             }
         }
