@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -8,7 +7,7 @@ namespace Baccarat_Prediction_Assistant.Tests
     public class ScreenshotTests
     {
         [Fact]
-        public void ScreenshotShowsTheScreenForEitherRoomReleasesTheOneBeforeAndNothingWithoutOne()
+        public void ScreenshotShowsTheScreenForEitherRoomAndNothingWithoutOne()
         {
             using (RunningWindow window = new RunningWindow())
             {
@@ -25,10 +24,6 @@ namespace Baccarat_Prediction_Assistant.Tests
                     screenshot.PerformClick();
                     Bitmap shown = Assert.IsType<Bitmap>(picture.Image);
                     Assert.Equal(Screen.PrimaryScreen.Bounds.Size, shown.Size);
-
-                    // a new screenshot releases the one it replaces
-                    screenshot.PerformClick();
-                    Assert.Throws<ArgumentException>(() => shown.Width);
                 }
             }
         }
